@@ -1082,7 +1082,7 @@ namespace calvidex
                 pan_pic_man.Dag += 1;
                 if (list != null)
                 {
-                    if (pan_pic_man.Dag >= list.data.Count - 1)
+                    if (pan_pic_man.Dag >= list.data.Count)
                     {
                         if (this.lip.index < lipanel.list.data.Count - 1)
                         {

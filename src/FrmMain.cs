@@ -212,7 +212,7 @@ namespace calvidex
                            ,new channel(8,"丝袜诱惑","&cat=美女,黑丝","",1)
                            ,new channel(9,"清纯萝莉","&cats=美女,甜美_美女,清纯_美女,白净","",1)
                            ,new channel(10,"明星写真","&cat=美女,白裙","",1)
-                            ,new channel(10,"签约模特","&cat=美女,模特","",1)
+                            ,new channel(11,"签约模特","&cat=美女,模特","",1)
                            ,new channel(12,"国内囧评","&cat=怪事件,国内","",2)
                            ,new channel(13,"国际雷人","&cat=怪事件,国际","",2)
                            ,new channel(14,"历史纵览","&cat=怪事件,纵览","",2)
@@ -877,7 +877,7 @@ namespace calvidex
             {
                 if (l == null)
                 {
-                    d = network.GetSou(1, pagecount, title);
+                    d = network.GetSou(pp, pagecount, title);
                     if (d == null)
                     {
                         return;

@@ -29,11 +29,11 @@ namespace skin
                     // 一行放得下的最多字数
                     int len = 1;
                     while (start + len < text.Length && text[start + len - 1] != '\n'
-                        && TextRenderer.MeasureText(text.Substring(start, len + 1), Font).Width <= r.Width)
+                        && e.Graphics.MeasureString(text.Substring(start, len + 1), Font, PointF.Empty, StringFormat.GenericTypographic).Width <= r.Width)
                     {
                         len++;
                     }
-                    e.Graphics.DrawString(text.Substring(start, len).TrimEnd('\r', '\n'), Font, brush, r.Left, y);
+                    e.Graphics.DrawString(text.Substring(start, len).TrimEnd('\r', '\n'), Font, brush, r.Left, y, StringFormat.GenericTypographic);
                     start += len;
                     y += Font.Height + LineDistance;
                 }

@@ -30,8 +30,12 @@ namespace skin
         public List<ImageListpic> Imglist { get; set; }
         /// <summary>缩略图条的页</summary>
         public int Index { get; set; }
-        /// <summary>要求重画缩略图条</summary>
-        public bool refer;
+        /// <summary>要求重画缩略图条（显示缩略图条）</summary>
+        public bool refer
+        {
+            get { return Flag; }
+            set { Flag |= value; }
+        }
 
         public uctrl_ImagePro()
         {
@@ -93,7 +97,6 @@ namespace skin
                     img.Save(path);
                 }
                 Image = img;
-                refer = true;
                 BeginInvoke(new MethodInvoker(Invalidate));
             }
             catch (Exception)
@@ -147,7 +150,6 @@ namespace skin
             {
                 paintStrip(g);
             }
-            refer = false;
         }
 
         /// <summary>

@@ -135,6 +135,16 @@ namespace CCWin
             Unbuffer(e.Control);
         }
 
+        /// <summary>
+        /// Mono hands a wheel event up from the control under the mouse with that control's
+        /// coordinates; the form's handlers get them relative to the form, as on Windows.
+        /// </summary>
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            Point p = PointToClient(MousePosition);
+            base.OnMouseWheel(new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta));
+        }
+
         protected override void OnResize(EventArgs e)
         {
             if (muteResize) return;
