@@ -31,6 +31,19 @@ namespace calvidex.Tests
             return fetch().data.Select(d => d.title).ToList();
         }
 
+        /// <summary>Rolls the mouse wheel over the grid until it reaches the bottom, and once more there.</summary>
+        static void WheelToBottom(FrmMain f)
+        {
+            Panel grid = Ui.Get<Panel>(f, "pan_main");
+            Cursor.Position = grid.PointToScreen(new Point(100, 100));
+            Ui.Wait(300);
+            for (int i = 0; i < 100 && grid.VerticalScroll.Value + grid.Height < grid.VerticalScroll.Maximum; i++)
+            {
+                Ui.Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            }
+            Ui.Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+        }
+
         static List<string> Menu(FrmMain f)
         {
             return Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Where(b => b.Visible).Select(b => b.Caption).ToList();
@@ -82,12 +95,7 @@ namespace calvidex.Tests
             Ui.Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 3, 200, 0));
             Ui.Raise(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 3, 200, 0));
             Assert.True(grid.VerticalScroll.Value > 0);
-            Cursor.Position = grid.PointToScreen(new Point(100, 100));
-            for (int i = 0; i < 100 && grid.VerticalScroll.Value + grid.Height < grid.VerticalScroll.Maximum; i++)
-            {
-                Ui.Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
-            }
-            Ui.Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            WheelToBottom(f);
             List<string> all = Ui.Titles(f);
             Assert.Equal(Expected(() => network.GetMain(1, "&cat=", 60)).Concat(Expected(() => network.GetMain(2, "&cat=", 60))).OrderBy(t => t), all.OrderBy(t => t));
         }
@@ -102,13 +110,12 @@ namespace calvidex.Tests
             Ui.Click(Ui.Get<Label>(f, "label3"));
             Assert.Equal(Expected(() => network.GetMain(1, where, 60)), Ui.Titles(f));
             CCWin.SkinControl.SkinTextBox box = Ui.Get<CCWin.SkinControl.SkinTextBox>(f, "txtsou");
-            box.Text = "街拍";
+            box.Text = "美";
             Ui.Raise(box, "OnKeyUp", new KeyEventArgs(Keys.Enter));
             List<string> found = Ui.Titles(f);
-            Assert.Equal(Expected(() => network.GetSou(1, 60, "街拍")), found);
+            Assert.Equal(Expected(() => network.GetSou(1, 60, "美")), found);
             // Scrolling a search result asks for its next page, not page 1 again.
-            Cursor.Position = Ui.Get<Panel>(f, "pan_main").PointToScreen(new Point(100, 100));
-            Ui.Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            WheelToBottom(f);
             Ui.Wait(1500);
             Assert.Equal(found, Ui.Titles(f));
         }
