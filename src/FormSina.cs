@@ -25,7 +25,7 @@ namespace calvidex
         {
             this.img = img;
             Text = "分享";
-            BackColor = Color.WhiteSmoke;
+            BackColor = Color.Gray;
             ClientSize = new Size(420, 330);
             StartPosition = FormStartPosition.CenterScreen;
             txt_text.Multiline = true;

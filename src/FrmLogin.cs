@@ -11,7 +11,7 @@ namespace calvidex
         public FrmLogin()
         {
             Text = "用户登录";
-            BackColor = Color.WhiteSmoke;
+            BackColor = Color.Gray;
             ClientSize = new Size(320, 160);
             StartPosition = FormStartPosition.CenterScreen;
             Label l = new Label();

@@ -97,6 +97,10 @@ namespace calvidex.Tests
             ClickAt(new Point(52 + 2 * 110 + 50, view.Height - 40));
             Assert.Equal(2, view.Dag);
             Assert.True(Ui.Pump(() => view.Image != first));
+            ClickAt(new Point(view.Width - 20, view.Height - 40));
+            Assert.Equal(1, view.Index);
+            ClickAt(new Point(20, view.Height - 40));
+            Assert.Equal(0, view.Index);
         }
 
         [Fact]
