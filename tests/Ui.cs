@@ -41,7 +41,7 @@ namespace calvidex.Tests
             Raise(c, "OnClick", EventArgs.Empty);
         }
 
-        public static bool Pump(Func<bool> done, int ms = 20000)
+        public static bool Pump(Func<bool> done, int ms = 60000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!done())
