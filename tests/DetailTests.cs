@@ -48,11 +48,9 @@ namespace calvidex.Tests
             get { return Ui.Get<listPanel>(d, "lipanel"); }
         }
 
-        /// <summary>Waits until the current album's picture and all its thumbnails are in.</summary>
         void Loaded()
         {
-            int count = network.GetDetil(Id).data.Count;
-            Assert.True(Ui.Pump(() => view.Image != null && view.Imglist != null && view.Imglist.Count == count));
+            Ui.Loaded(d);
         }
 
         /// <summary>A click on the picture control where the user's mouse is.</summary>

@@ -134,6 +134,7 @@ namespace calvidex.Tests
             FrmDetil d = Ui.Detail();
             Assert.Equal(Util.Tuijian.data[album].album_id, Ui.Get<string>(d, "id"));
             Assert.False(f.Visible);
+            Ui.Loaded(d);
         }
 
         [Fact]
@@ -146,6 +147,7 @@ namespace calvidex.Tests
             Assert.False(f.Visible);
             MainParam mp = (MainParam)tile.Tag;
             Assert.Equal(Util.getlistpanel(1, mp.name, mp.hot, mp.title).list.data[mp.index]._id, Ui.Get<string>(d, "id"));
+            Ui.Loaded(d);
             Ui.Click(Ui.Get<PictureBox>(d, "pictureBox1"));
             Assert.True(f.Visible);
             Assert.False(d.Visible);

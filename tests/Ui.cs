@@ -97,6 +97,14 @@ namespace calvidex.Tests
             return d;
         }
 
+        /// <summary>Waits until the album view's current picture and all its thumbnails are in.</summary>
+        public static void Loaded(FrmDetil d)
+        {
+            skin.uctrl_ImagePro view = Get<skin.uctrl_ImagePro>(d, "pan_pic_man");
+            int count = calvidex.code.network.GetDetil(Get<string>(d, "id")).data.Count;
+            Assert.True(Pump(() => view.Image != null && view.Imglist != null && view.Imglist.Count == count));
+        }
+
         /// <summary>Closes the ad windows, whose message loops would keep the runner alive.</summary>
         public static void CloseAds()
         {
