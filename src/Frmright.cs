@@ -1,5 +1,6 @@
+using System;
 using System.Drawing;
-using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace calvidex
@@ -9,7 +10,27 @@ namespace calvidex
     /// </summary>
     public class Frmright : FrmCenter
     {
-        public Frmright()
+        /// <summary>
+        /// FrmMain 在自己的线程上运行广告窗口（Application.Run(new Frmright())）。Mono 下每个运行消息循环的
+        /// 线程都读取 X 事件，第二个循环会与主窗口的循环争抢事件，使主窗口卡住或崩溃；而 Mono 的
+        /// Application.ExitThread 不能可靠地结束那个循环。所以在广告线程上，本构造函数等到主窗口打开，
+        /// 在主窗口的线程上显示广告，然后让本线程（改为后台线程，不阻止进程结束）永远等待，
+        /// 决不进入 Application.Run 的循环。FrmMain_FormClosing 用 Environment.Exit 结束整个进程。
+        /// </summary>
+        public Frmright() : this(false)
+        {
+            Thread.CurrentThread.IsBackground = true;
+            Form main;
+            while ((main = OpenOnOtherThread()) == null)
+                Thread.Sleep(100);
+            main.BeginInvoke(new MethodInvoker(delegate { new Frmright(true).Show(); }));
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>
+        /// 主窗口线程上显示的广告窗口。
+        /// </summary>
+        private Frmright(bool onMainThread)
         {
             StartPosition = FormStartPosition.Manual;
             Rectangle screen = Screen.PrimaryScreen.WorkingArea;
@@ -17,21 +38,20 @@ namespace calvidex
         }
 
         /// <summary>
-        /// FrmMain 在自己的线程上运行广告窗口。Mono 下每个运行消息循环的线程都读取 X 事件，
-        /// 第二个循环会取走主窗口滚动时等待的事件而使主窗口卡住；所以广告改在主窗口的线程上显示，
-        /// 本线程的窗口不显示，循环随即结束。
+        /// 另一线程上已打开的窗口（主窗口），没有时返回 null。主线程可能同时改动窗口列表，改动时下次再找。
         /// </summary>
-        protected override void SetVisibleCore(bool value)
+        private static Form OpenOnOtherThread()
         {
-            Form main = value ? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != this && f.InvokeRequired) : null;
-            if (main != null)
+            try
             {
-                main.BeginInvoke(new MethodInvoker(delegate { new Frmright().Show(); }));
-                CreateHandle();
-                BeginInvoke(new MethodInvoker(Application.ExitThread));
-                return;
+                foreach (Form f in Application.OpenForms)
+                    if (f.IsHandleCreated && f.InvokeRequired)
+                        return f;
             }
-            base.SetVisibleCore(value);
+            catch (InvalidOperationException)
+            {
+            }
+            return null;
         }
     }
 }

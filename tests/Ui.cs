@@ -105,7 +105,7 @@ namespace calvidex.Tests
             Assert.True(Pump(() => view.Image != null && view.Imglist != null && view.Imglist.Count == count));
         }
 
-        /// <summary>Closes the ad windows, whose message loops would keep the runner alive.</summary>
+        /// <summary>Closes the ad windows that the test's main window opened.</summary>
         public static void CloseAds()
         {
             foreach (Form ad in Application.OpenForms.OfType<FrmCenter>().ToList())

@@ -120,10 +120,14 @@ namespace CCWin
         /// <summary>
         /// Mono shows double-buffered controls that sit in nested panels as blank boxes, so every
         /// control on the form, and every one added to it later, is painted directly.
+        /// Windows draws text with GDI, which ignores the colour's alpha; Mono draws with it, so a
+        /// control whose ForeColor is fully transparent gets the same colour made opaque.
         /// </summary>
         private static void Unbuffer(Control c)
         {
             setStyle.Invoke(c, new object[] { ControlStyles.OptimizedDoubleBuffer | ControlStyles.DoubleBuffer, false });
+            if (c.ForeColor.A == 0)
+                c.ForeColor = Color.FromArgb(255, c.ForeColor);
             c.ControlAdded += (sender, e) => Unbuffer(e.Control);
             foreach (Control child in c.Controls)
                 Unbuffer(child);
