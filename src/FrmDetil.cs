@@ -130,7 +130,7 @@ namespace calvidex
             tt.SetToolTip(pointer6, "下一张");
             tt.SetToolTip(pointer1, "下一图集");
             tt.SetToolTip(pointer7, "分享");
-            tt.SetToolTip(pointer7, "分享");
+            tt.SetToolTip(pointer9, "保存");
         }
 
         private void getwords(object o)
@@ -210,8 +210,10 @@ namespace calvidex
                     if (!File.Exists(path))
                     {
                         HttpHelper.refer = list.data[pan_pic_man.Dag].url;
-                        img = Image.FromStream(HttpHelper.GetStream(list.data[pan_pic_man.Dag].url, CookieContainer));
-                        img.Save(path);
+                        using (Image down = Image.FromStream(HttpHelper.GetStream(list.data[pan_pic_man.Dag].url, CookieContainer)))
+                        {
+                            down.Save(path);
+                        }
                     }
                     img = Image.FromFile(path);
                     pan_pic_man.Image = img;
@@ -320,8 +322,10 @@ namespace calvidex
                     if (!File.Exists(path))
                     {
                         HttpHelper.refer = list.data[pan_pic_man.Dag].url;
-                        img = Image.FromStream(HttpHelper.GetStream(list.data[pan_pic_man.Dag].url, CookieContainer));
-                        img.Save(path);
+                        using (Image down = Image.FromStream(HttpHelper.GetStream(list.data[pan_pic_man.Dag].url, CookieContainer)))
+                        {
+                            down.Save(path);
+                        }
                     }
                     img = Image.FromFile(path);
                     pan_pic_man.Image = img;
@@ -371,8 +375,10 @@ namespace calvidex
             if (!File.Exists(path))
             {
                 HttpHelper.refer = list.data[d].url;
-                Image img = Image.FromStream(HttpHelper.GetStream(list.data[d].url, CookieContainer));
-                img.Save(path);
+                using (Image img = Image.FromStream(HttpHelper.GetStream(list.data[d].url, CookieContainer)))
+                {
+                    img.Save(path);
+                }
             }
         }
 
@@ -410,6 +416,9 @@ namespace calvidex
                 {
                     return;
                 }
+                //本次加载的图集和已放入的缩略图数
+                string album = id;
+                int added = 0;
                 for (int i = 0; i < list.data.Count; i++)
                 {
                     try
@@ -443,7 +452,16 @@ namespace calvidex
                         ImageListpic im = new ImageListpic();
                         im.zoom = Imagehandle.ZoomAuto(img, 100, 75, "", "");
                         im.zoom.Tag = list.data[i].url;
-                        imglist.Add(im);
+                        lock (imglist)
+                        {
+                            //换了图集，或另一个加载已放入缩略图，本次加载停止
+                            if (album != id || imglist.Count != added)
+                            {
+                                break;
+                            }
+                            imglist.Add(im);
+                            added++;
+                        }
                         pan_pic_man.refer = true;
                         pan_pic_man.Imglist = imglist;
                         pan_pic_man.Invalidate();
@@ -830,8 +848,9 @@ namespace calvidex
                 if (id != "")
                 {
                     this.id = id;
+                    pan_pic_man.Dag = 0;
                     list.data.Clear();
-                    imglist.Clear();
+                    lock (imglist) { imglist.Clear(); }
                     this.lip.index = Convert.ToInt32(pictureBox.Name.Replace("pictureBox", ""));
                     ThreadPool.QueueUserWorkItem(new WaitCallback(this.getword));
                 }
@@ -850,11 +869,12 @@ namespace calvidex
                     return;
                 }
                 this.id = Util.Tuijian.data[i].album_id;
+                pan_pic_man.Dag = 0;
                 calvidex.code.channel ch = f.getlistchlid(Util.Tuijian.data[i].cat);
                 list.data.Clear();
-                imglist.Clear();
+                lock (imglist) { imglist.Clear(); }
                 lip.index = 0;
-                lipanel = Util.getlistpanel(1, ch.name, 4, ch.url);
+                lipanel = ch == null ? null : Util.getlistpanel(1, ch.name, 4, ch.url);
                 ThreadPool.QueueUserWorkItem(new WaitCallback(this.getwords), i);
             }
         }
@@ -916,7 +936,7 @@ namespace calvidex
                 pan_pic_man.Dag = 0;
                 lip.index -= 1;
                 pan_pic_man.Imglist = null;
-                imglist.Clear();
+                lock (imglist) { imglist.Clear(); }
                 list.data.Clear();
                 id = lipanel.list.data[lip.index]._id;
                 if (id != null)
@@ -952,7 +972,7 @@ namespace calvidex
                 {
                     pan_pic_man.Dag = 0;
                     lip.index += 1;
-                    imglist.Clear();
+                    lock (imglist) { imglist.Clear(); }
                     pan_pic_man.Imglist = null;
                     list.data.Clear();
                     id = lipanel.list.data[lip.index]._id;
@@ -1059,7 +1079,7 @@ namespace calvidex
                     {
                         pan_pic_man.Index = 0;
                         this.lip.index -= 1;
-                        imglist.Clear();
+                        lock (imglist) { imglist.Clear(); }
                         list.data.Clear();
                         id = lipanel.list.data[lip.index]._id;
                         pan_pic_man.Dag = 0;
@@ -1089,7 +1109,7 @@ namespace calvidex
                             pan_pic_man.Index = 0;
                             pan_pic_man.Dag = 0;
                             this.lip.index += 1;
-                            imglist.Clear();
+                            lock (imglist) { imglist.Clear(); }
                             list.data.Clear();
                             id = lipanel.list.data[lip.index]._id;
                             if (id != null)
@@ -1127,7 +1147,7 @@ namespace calvidex
                             pan_pic_man.Index = 0;
                             pan_pic_man.Dag = 0;
                             this.lip.index -= 1;
-                            imglist.Clear();
+                            lock (imglist) { imglist.Clear(); }
                             pan_pic_man.refer = true;
                             list.data.Clear();
                             id = lipanel.list.data[lip.index]._id;
@@ -1158,7 +1178,7 @@ namespace calvidex
                             this.lip.index += 1;
                             pan_pic_man.Flag = true;
                             pan_pic_man.Dag = 0;
-                            imglist.Clear();
+                            lock (imglist) { imglist.Clear(); }
                             list.data.Clear();
                             id = lipanel.list.data[lip.index]._id;
                             if (id != null)

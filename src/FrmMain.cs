@@ -53,6 +53,10 @@ namespace calvidex
         /// key.
         /// </summary>
         private int hot_list = 0;
+        /// <summary>
+        /// Held by each scroll load while it runs.
+        /// </summary>
+        private readonly object scrolllock = new object();
 
         public static CookieContainer CookieContainer = new CookieContainer();
         #endregion
@@ -230,7 +234,7 @@ namespace calvidex
                            ,new channel(26,"明星写真","&cat=美女,白净","",5)
                            ,new channel(27,"幽默搞笑","&cat=怪事件,搞笑","",5)
                            ,new channel(28,"社会百态","&cat=新闻,社会","",5)
-                            ,new channel(29,"军事洞察","&cat=怪事件,搞笑","",5)
+                            ,new channel(29,"军事洞察","&cat=新闻,军事","",5)
                             };
         }
         #endregion
@@ -412,12 +416,13 @@ namespace calvidex
                     customScrollbar1.Value = pan_main.VerticalScroll.Value;
                     // The bottom counts as reached when the scrolled offset plus the visible
                     // height meets the content height. Every wheel event there queues another page
-                    // load.
+                    // load; the loads run one at a time, since each reads and advances page,
+                    // sizedown and the cache list.
                     if (pan_main.VerticalScroll.Maximum <= pan_main.VerticalScroll.Value + pan_main.Height)
                     {
                         Application.DoEvents();
                         initscroll();
-                        ThreadPool.QueueUserWorkItem(new WaitCallback(loadsrcoll), where);
+                        ThreadPool.QueueUserWorkItem(delegate (object w) { lock (scrolllock) { loadsrcoll(w); } }, where);
                     }
                 }
             }
@@ -438,6 +443,11 @@ namespace calvidex
             }
             if (Util.Tuijian != null)
             {
+                // Each resize rebuilds the column, so the tiles of the previous build go first.
+                while (pan_right_middle.Controls.Count > 0)
+                {
+                    pan_right_middle.Controls[0].Dispose();
+                }
                 for (int i = 0; i < Util.Tuijian.data.Count; i++)
                 {
                     PictureBox pic = new PictureBox();
@@ -482,9 +492,10 @@ namespace calvidex
                     channel c = getlistchlid(Util.Tuijian.data[id].cat);
                     MainParam mp = new MainParam();
                     mp.index = id;
-                    mp.name = c.name;
+                    // A cat that matches no channel still opens the album, with no channel.
+                    mp.name = c == null ? null : c.name;
                     mp.page = 1;
-                    mp.title = c.url;
+                    mp.title = c == null ? null : c.url;
                     // hot 4 marks an album opened from the recommended list, outside the 0–2 modes
                     // the grid uses.
                     mp.hot = 4;
@@ -674,7 +685,8 @@ namespace calvidex
                                 // from _id instead of the url they arrived with.
                                 picdata.url = network.geturl(picdata._id, -1);
                             }
-                            initscroll();
+                            // The scrollbar belongs to the form's thread.
+                            Invoke(new MethodInvoker(initscroll));
                             Point p;
                             // The first num items fill the top row left to right and seed each
                             // column's height. Later items add their height plus the 8 px gap.

@@ -127,6 +127,17 @@ namespace calvidex.Tests
             Ui.Click(Ui.Get<PictureBox>(d, "pointer10"));
             Assert.Equal(Albums.list.data[0]._id, Id);
             Loaded();
+            // Switching on before the thumbnails are in, then asking for the next picture: the
+            // strip holds the last album's thumbnails, each once.
+            Ui.Click(Ui.Get<PictureBox>(d, "pointer1"));
+            Ui.Click(Ui.Get<PictureBox>(d, "pointer1"));
+            Ui.Click(Ui.Get<PictureBox>(d, "pointer6"));
+            Assert.Equal(Albums.list.data[2]._id, Id);
+            Loaded();
+            Ui.Wait(2000);
+            Assert.Equal(network.GetDetil(Id).data.Count, view.Imglist.Select(t => t.zoom.Tag).Distinct().Count());
+            Assert.Equal(network.GetDetil(Id).data.Count, view.Imglist.Count);
+            Assert.All(view.Imglist, t => Assert.Contains(Id + "-", t.zoom.Tag.ToString()));
         }
 
         [Fact]
@@ -168,13 +179,18 @@ namespace calvidex.Tests
             Assert.Equal(-149, related.Controls[0].Top);
             Ui.Click(Ui.Get<SkinButton>(d, "skinButton9"));
             Assert.Equal(0, related.Controls[0].Top);
+            // Another album opens at its first picture, whichever picture was shown.
+            Ui.Click(Ui.Get<PictureBox>(d, "pointer6"));
             Ui.Click(related.Controls[3]);
             Assert.Equal(related.Controls[3].Tag, Id);
+            Assert.Equal(0, view.Dag);
             Loaded();
 
             int album = Util.Tuijian.data.FindLastIndex(t => t.click_url == "");
+            Ui.Click(Ui.Get<PictureBox>(d, "pointer6"));
             Ui.Click(Ui.Get<Panel>(d, "pan_right_middle").Controls[album]);
             Assert.Equal(Util.Tuijian.data[album].album_id, Id);
+            Assert.Equal(0, view.Dag);
             Loaded();
         }
 

@@ -57,6 +57,9 @@ namespace calvidex.Tests
             Assert.Equal(Expected(() => network.GetMain(1, f.getdata(1), 60)), Ui.Titles(f));
             Assert.Equal(Util.Tuijian.data.Count, Ui.Get<Panel>(f, "pan_right_middle").Controls.Count);
             Assert.True(Ui.Pump(() => Application.OpenForms.OfType<Frmright>().Any()));
+            // A resize lays the window out anew, with one recommended column still.
+            f.Size = new Size(f.Width - 40, f.Height);
+            Assert.Equal(Util.Tuijian.data.Count, Ui.Get<Panel>(f, "pan_right_middle").Controls.Count);
         }
 
         [Fact]
@@ -64,17 +67,28 @@ namespace calvidex.Tests
         {
             FrmMain f = Ui.OpenMain();
             SkinButton news = Ui.Get<SkinButton>(f, "skinButton5");
-            Ui.Click(news);
-            Assert.False(news.flag);
-            Assert.True(Ui.Get<SkinButton>(f, "skinButton1").flag);
-            Assert.Equal(new[] { "国内快讯", "国外焦点", "社会百态", "军事洞察" }, Menu(f));
-            Assert.Equal(Expected(() => network.GetMain(1, f.getdata(3), 60)), Ui.Titles(f));
+            // The page load runs on a pool thread and must leave the form's controls to the form's thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Ui.Click(news);
+                Assert.False(news.flag);
+                Assert.True(Ui.Get<SkinButton>(f, "skinButton1").flag);
+                Assert.Equal(new[] { "国内快讯", "国外焦点", "社会百态", "军事洞察" }, Menu(f));
+                Assert.Equal(Expected(() => network.GetMain(1, f.getdata(3), 60)), Ui.Titles(f));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
 
         [Fact]
         public void LeftMenuChannelLoadsItsOwnFilter()
         {
             FrmMain f = Ui.OpenMain();
+            Ui.Click(Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Single(b => b.Visible && b.Caption == "军事洞察"));
+            Assert.Equal("&cat=新闻,军事", Ui.Get<string>(f, "where"));
             Ui.Click(Ui.Get<SkinButton>(f, "skinButton2"));
             leftbtn models = Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Single(b => b.Visible && b.Caption == "签约模特");
             Ui.Click(models);
@@ -135,6 +149,22 @@ namespace calvidex.Tests
             Assert.Equal(Util.Tuijian.data[album].album_id, Ui.Get<string>(d, "id"));
             Assert.False(f.Visible);
             Ui.Loaded(d);
+            // An album whose cat matches no channel opens too.
+            d.Hide();
+            f.Show();
+            string cat = Util.Tuijian.data[album].cat;
+            Util.Tuijian.data[album].cat = "无此分类";
+            try
+            {
+                Ui.Click(column.Controls[album]);
+            }
+            finally
+            {
+                Util.Tuijian.data[album].cat = cat;
+            }
+            FrmDetil other = Ui.Detail();
+            Assert.NotSame(d, other);
+            Ui.Loaded(other);
         }
 
         [Fact]
