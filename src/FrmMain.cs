@@ -1248,8 +1248,8 @@ namespace calvidex
                 // deleted, and the returned size is ignored.
                 FileSize(filename);
             }
-            // Ending the whole process also stops the foreground thread running Frmright's message
-            // loop, which would otherwise keep the process alive after this form closes.
+            // Ending the whole process also ends the threads still at work, such as the ad thread
+            // that initGuangao started and the pool threads loading pictures.
             Environment.Exit(0);//可避免 广告页关闭后主页关闭报错问题
         }
         /// <summary>
