@@ -31,7 +31,7 @@ namespace calvidex
         private string title = "";
         private int page = 1;
         /// <summary>
-        /// Page size sent with every list request, and also the per-page slot count loadsrcoll uses
+        /// Page size sent with every list request, and also the per-page slot count loadscroll uses
         /// for control indices.
         /// </summary>
         private int pagecount = 60;//图片每页 20张，50张
@@ -42,7 +42,7 @@ namespace calvidex
         private string where = "&cats=美女,长发_美女,裙装_美女,冷艳_美女,白裙_美女,性感_美女,妩媚_美女,黑丝_美女,甜美_美女,清纯_美女,白净";
         private List<channel> list;
         /// <summary>
-        /// Running bottom of each waterfall column. loadpic rebuilds it for page 1 and loadsrcoll
+        /// Running bottom of each waterfall column. loadpic rebuilds it for page 1 and loadscroll
         /// keeps appending to it, so a scroll load must follow at least one loadpic on the same
         /// layout.
         /// </summary>
@@ -259,7 +259,7 @@ namespace calvidex
         private void FrmMain_Load(object sender, EventArgs e)
         {
             Animate.AnimateWindow(Handle, 100, 0x80000);
-            this.MouseWheel += Form2_MouseWheel;
+            this.MouseWheel += FrmMain_MouseWheel;
             pictureBox1.Image = Properties.Resources.draremex53_38;
             //多线程 加载广告窗口
             Thread thread = new Thread(initGuangao);
@@ -398,7 +398,7 @@ namespace calvidex
         /// <summary>
         /// 鼠标滚轮滚动主面板，到底部时加载下一页
         /// </summary>
-        private void Form2_MouseWheel(object sender, MouseEventArgs e)
+        private void FrmMain_MouseWheel(object sender, MouseEventArgs e)
         {
             Application.DoEvents();
             Point p = new Point(e.X, e.Y);
@@ -422,7 +422,7 @@ namespace calvidex
                     {
                         Application.DoEvents();
                         initscroll();
-                        ThreadPool.QueueUserWorkItem(delegate (object w) { lock (scrolllock) { loadsrcoll(w); } }, where);
+                        ThreadPool.QueueUserWorkItem(delegate (object w) { lock (scrolllock) { loadscroll(w); } }, where);
                     }
                 }
             }
@@ -827,7 +827,7 @@ namespace calvidex
         /// <summary>
         /// 多线程加载
         /// </summary>
-        private void loadsrcoll(object o)
+        private void loadscroll(object o)
         {
             // The page counter advances before the fetch, even when the fetch then returns
             // nothing. pp keeps this call's page fixed while the field may change again.
