@@ -870,7 +870,7 @@ namespace calvidex
                 }
                 this.id = Util.Tuijian.data[i].album_id;
                 pan_pic_man.Dag = 0;
-                calvidex.code.channel ch = f.getlistchlid(Util.Tuijian.data[i].cat);
+                calvidex.code.channel ch = f.getchannelbycat(Util.Tuijian.data[i].cat);
                 list.data.Clear();
                 lock (imglist) { imglist.Clear(); }
                 lip.index = 0;

@@ -139,7 +139,7 @@ namespace calvidex
         {
             if (list == null)
             {
-                list = setdate();
+                list = getchannels();
             }
             // id is used as a 1-based position in the list, not matched against each channel's id
             // field. Values below 1 or above the list length throw ArgumentOutOfRangeException.
@@ -158,7 +158,7 @@ namespace calvidex
             List<channel> l = new List<channel>();//列表频道
             if (list == null)
             {
-                list = setdate();
+                list = getchannels();
             }
             for (int i = 0; i < list.Count; i++)
             {
@@ -172,18 +172,18 @@ namespace calvidex
         #endregion
 
         #region 加载频道
-        public channel getlistchlid(string dd)
+        public channel getchannelbycat(string cat)
         {
             if (list == null)
             {
-                list = setdate();
+                list = getchannels();
             }
             // The search starts at index 3, so the first three top-level entries are never
-            // matched. The first entry whose filter contains dd is returned, and null when none
+            // matched. The first entry whose filter contains cat is returned, and null when none
             // does.
             for (int i = 3; i < list.Count; i++)
             {
-                if (list[i].url.IndexOf(dd) > -1)
+                if (list[i].url.IndexOf(cat) > -1)
                 {
                     return list[i];
                 }
@@ -199,7 +199,7 @@ namespace calvidex
         /// 取得频道数据
         /// </summary>
         /// <returns>取得频道数据</returns>
-        public List<channel> setdate()
+        public List<channel> getchannels()
         {
             // The last constructor argument is the parent. 0 marks the four top-level entries, and
             // 1–5 group the sub-channels that loadLeftMenu shows for that pid. Order matters
@@ -489,7 +489,7 @@ namespace calvidex
                 }
                 else
                 {
-                    channel c = getlistchlid(Util.Tuijian.data[id].cat);
+                    channel c = getchannelbycat(Util.Tuijian.data[id].cat);
                     MainParam mp = new MainParam();
                     mp.index = id;
                     // A cat that matches no channel still opens the album, with no channel.
