@@ -133,7 +133,7 @@ namespace calvidex
             tt.SetToolTip(pointer9, "保存");
         }
 
-        private void getwords(object o)
+        private void loadtuijianalbum(object o)
         {
             try
             {
@@ -179,11 +179,11 @@ namespace calvidex
 
                     if (pan_pic_man.Dag + 1 < list.data.Count)
                     {
-                        NewMethod(pan_pic_man.Dag + 1);
+                        cachepic(pan_pic_man.Dag + 1);
                     }
                     if (pan_pic_man.Dag + 2 < list.data.Count)
                     {
-                        NewMethod(pan_pic_man.Dag + 2);
+                        cachepic(pan_pic_man.Dag + 2);
                     }
 
                     pan_pic_man.Flag = true;
@@ -245,7 +245,7 @@ namespace calvidex
             }
         }
 
-        private void getword(object o)
+        private void loadalbum(object o)
         {
             try
             {
@@ -291,11 +291,11 @@ namespace calvidex
 
                     if (pan_pic_man.Dag + 1 < list.data.Count)
                     {
-                        NewMethod(pan_pic_man.Dag + 1);
+                        cachepic(pan_pic_man.Dag + 1);
                     }
                     if (pan_pic_man.Dag + 2 < list.data.Count)
                     {
-                        NewMethod(pan_pic_man.Dag + 2);
+                        cachepic(pan_pic_man.Dag + 2);
                     }
 
                     pan_pic_man.Flag = true;
@@ -357,7 +357,7 @@ namespace calvidex
             }
         }
 
-        private void NewMethod(int d)
+        private void cachepic(int d)
         {
             string path = getcachepath(list.data[d].url);
             if (list.data[d].d == 1)
@@ -723,7 +723,7 @@ namespace calvidex
                 pan_bottom_center.Location = new Point((pan_bottom.Width - pan_bottom_center.Width) / 2, pan_bottom_center.Location.Y);
                 if (id != null)
                 {
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                 }
             }
             catch (Exception ex)
@@ -852,7 +852,7 @@ namespace calvidex
                     list.data.Clear();
                     lock (imglist) { imglist.Clear(); }
                     this.lip.index = Convert.ToInt32(pictureBox.Name.Replace("pictureBox", ""));
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.getword));
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.loadalbum));
                 }
             }
         }
@@ -875,7 +875,7 @@ namespace calvidex
                 lock (imglist) { imglist.Clear(); }
                 lip.index = 0;
                 lipanel = ch == null ? null : Util.getlistpanel(1, ch.name, 4, ch.url);
-                ThreadPool.QueueUserWorkItem(new WaitCallback(this.getwords), i);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(this.loadtuijianalbum), i);
             }
         }
 
@@ -941,7 +941,7 @@ namespace calvidex
                 id = lipanel.list.data[lip.index]._id;
                 if (id != null)
                 {
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                 }
             }
         }
@@ -976,7 +976,7 @@ namespace calvidex
                     pan_pic_man.Imglist = null;
                     list.data.Clear();
                     id = lipanel.list.data[lip.index]._id;
-                    getword(null);
+                    loadalbum(null);
                 }
             }
         }
@@ -995,15 +995,15 @@ namespace calvidex
 
         private void pointer9_Click(object sender, EventArgs e)
         {
-            SaveFileDialog str = new SaveFileDialog();
-            str.Filter = "(*.jpg;)|*.jpg|(*.png)|*.png";
-            str.FileName = "VOVO看图" + DateTime.Now.ToString("yyyyMMddhhmmss");
-            str.FilterIndex = 0;
-            str.RestoreDirectory = true;
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "(*.jpg;)|*.jpg|(*.png)|*.png";
+            dialog.FileName = "VOVO看图" + DateTime.Now.ToString("yyyyMMddhhmmss");
+            dialog.FilterIndex = 0;
+            dialog.RestoreDirectory = true;
             Image img = pan_pic_man.Image;
-            if (str.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                img.Save(str.FileName);
+                img.Save(dialog.FileName);
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace calvidex
                         pan_pic_man.Dag = 0;
                         if (id != null)
                         {
-                            ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                            ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                         }
                     }
                 }
@@ -1114,7 +1114,7 @@ namespace calvidex
                             id = lipanel.list.data[lip.index]._id;
                             if (id != null)
                             {
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                             }
                         }
                     }
@@ -1153,7 +1153,7 @@ namespace calvidex
                             id = lipanel.list.data[lip.index]._id;
                             if (id != null)
                             {
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                             }
                         }
                     }
@@ -1183,7 +1183,7 @@ namespace calvidex
                             id = lipanel.list.data[lip.index]._id;
                             if (id != null)
                             {
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(getword));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                             }
                         }
                     }
