@@ -228,8 +228,7 @@ namespace calvidex
                 {
                     lab_main_bottom.Text = list.data[0].title.Replace("<p>", "").Replace("</p>", "");
                 }
-                int i = 0;
-                i = Convert.ToInt32(o);
+                int i = Convert.ToInt32(o);
                 if (lab_main_bottom.InvokeRequired)
                 {
                     addskintext addpes = skintext;
@@ -240,7 +239,7 @@ namespace calvidex
                     skinLabel8.Text = lipanel.list.data[i].title;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -352,7 +351,7 @@ namespace calvidex
                     skinLabel8.Text = lipanel.list.data[lip.index].title;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -466,7 +465,7 @@ namespace calvidex
                         pan_pic_man.Imglist = imglist;
                         pan_pic_man.Invalidate();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                 }
@@ -569,7 +568,7 @@ namespace calvidex
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -726,7 +725,7 @@ namespace calvidex
                     ThreadPool.QueueUserWorkItem(new WaitCallback(loadalbum));
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -808,7 +807,7 @@ namespace calvidex
                                 img.Save(path);
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                         }
                     }
@@ -834,7 +833,7 @@ namespace calvidex
                     li.Height = 139;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

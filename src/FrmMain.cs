@@ -402,10 +402,9 @@ namespace calvidex
         {
             Application.DoEvents();
             Point p = new Point(e.X, e.Y);
-            Point l = Location;
             // e.X and e.Y are relative to the form. Adding the form's location moves them toward
             // screen coordinates, so they can be tested against the panel's screen rectangle.
-            p.Offset(l.X, Location.Y);
+            p.Offset(Location.X, Location.Y);
             if (pan_main != null)
             {
                 if (pan_main.RectangleToScreen(pan_main.DisplayRectangle).Contains(p))
@@ -680,7 +679,6 @@ namespace calvidex
                             string filename = Application.StartupPath + "/pic/" + picdata.url.Replace("http://", "").Replace("/", "");
                             if (picdata.d == 1)
                             {
-                                string filename1 = Application.StartupPath + "/pic/" + network.geturl(picdata._id, -1).Replace("http://", "");
                                 // Items flagged d == 1 show the address built by network.geturl
                                 // from _id instead of the url they arrived with.
                                 picdata.url = network.geturl(picdata._id, -1);
@@ -935,7 +933,6 @@ namespace calvidex
                     string filename = Application.StartupPath + "/pic/" + picdata.url.Replace("http://", "");
                     if (picdata.d == 1)
                     {
-                        string filename1 = Application.StartupPath + "/pic/" + network.geturl(picdata._id, -1).Replace("http://", "");
                         picdata.url = network.geturl(picdata._id, -1);
                     }
                     Point p;
