@@ -316,7 +316,7 @@ namespace calvidex
                 {
                     leftbtn pp = new leftbtn();
                     pp.Caption = l[i].name;
-                    pp.font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    pp.font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                     pp.lbllocation = new System.Drawing.Point(41, 19);
                     pp.lblsize = new System.Drawing.Size(53, 12);
                     // Buttons stack at 52 px intervals, matching their 52 px height.
@@ -1359,7 +1359,7 @@ namespace calvidex
             {
                 // label3_MouseLeave undoes both the font change and the 2 px shift, so the two
                 // handlers must stay matched or the label drifts on every hover.
-                s.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                s.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 s.Location = new Point(s.Location.X - 2, s.Location.Y - 2);
 
             }
@@ -1370,7 +1370,7 @@ namespace calvidex
             Label s = sender as Label;
             if (s != null)
             {
-                s.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (134)));
+                s.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 s.Location = new Point(s.Location.X + 2, s.Location.Y + 2);
 
             }
@@ -1422,8 +1422,7 @@ namespace calvidex
         private void txtsou_KeyUp(object sender, KeyEventArgs e)
         {
 
-            // Key value 13 is Enter.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 // Search switches to mode 2. where keeps the current channel and still goes into
                 // the cache key, while GetSou is given only title.
