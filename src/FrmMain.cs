@@ -263,8 +263,9 @@ namespace calvidex
             pictureBox1.Image = Properties.Resources.draremex53_38;
             //多线程 加载广告窗口
             Thread thread = new Thread(initGuangao);
-            // A thread running a Windows Forms message loop must be STA. Application.Run gives
-            // Frmright its own loop on this thread, separate from the main form's.
+            // The thread is STA, as a thread that makes forms must be. Frmright's constructor
+            // shows the ad on the main form's thread and never returns, so Application.Run runs
+            // no loop here.
             thread.ApartmentState = ApartmentState.STA;
             thread.Name = "initGuangao";
             thread.Start();
