@@ -12,7 +12,7 @@ using Xunit;
 namespace calvidex.Tests
 {
     /// <summary>
-    /// The album view's jobs, opened from the main window and driven through FrmDetil's own handlers.
+    /// The album view, opened from the main window and driven through FrmDetil's own handlers.
     /// </summary>
     public class DetailTests : IDisposable
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace calvidex.Tests
 {
     /// <summary>
-    /// The main window's jobs, driven through FrmMain's own handlers against the stand-in server.
+    /// The main window, driven through FrmMain's own handlers against the stand-in server.
     /// </summary>
     public class MainTests : IDisposable
     {
