@@ -559,7 +559,7 @@ namespace calvidex
                 {
                     if (f != null)
                     {
-                        f.initSkin(Convert.ToInt32(s.Tag));
+                        f.loadgroup(Convert.ToInt32(s.Tag));
                         f.StartPosition = FormStartPosition.Manual;
                         f.Location = this.Location;
                         f.Show();

@@ -1165,13 +1165,13 @@ namespace calvidex
             if (s != null)
             {
                 // Designer tags map the top buttons to top-level ids: skinButton1 "5", skinButton2
-                // "1", skinButton3 "2", skinButton5 "3", skinButton4 "4". initSkin's switch relies
+                // "1", skinButton3 "2", skinButton5 "3", skinButton4 "4". loadgroup's switch relies
                 // on these pairs.
-                this.initSkin(Convert.ToInt32(s.Tag));
+                this.loadgroup(Convert.ToInt32(s.Tag));
             }
         }
 
-        public void initSkin(int tag)
+        public void loadgroup(int tag)
         {
             for (int i = 0; i < pan_main.Controls.Count; i++)
             {
