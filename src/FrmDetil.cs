@@ -193,7 +193,6 @@ namespace calvidex
                 }
                 else
                 {
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadzoompic));
                     string path = getcachepath(list.data[pan_pic_man.Dag].url);
                     if (list.data[pan_pic_man.Dag].d == 1)
                     {
@@ -218,6 +217,7 @@ namespace calvidex
                     img = Image.FromFile(path);
                     pan_pic_man.Image = img;
                     pan_pic_man.Invalidate();
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadzoompic));
                 }
                 if (lab_main_bottom.InvokeRequired)
                 {
@@ -304,7 +304,6 @@ namespace calvidex
                 }
                 else
                 {
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadzoompic));
                     string path = getcachepath(list.data[pan_pic_man.Dag].url);
                     if (list.data[pan_pic_man.Dag].d == 1)
                     {
@@ -329,6 +328,7 @@ namespace calvidex
                     img = Image.FromFile(path);
                     pan_pic_man.Image = img;
                     pan_pic_man.Invalidate();
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(loadzoompic));
                 }
 
                 if (lab_main_bottom.InvokeRequired)
