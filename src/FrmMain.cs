@@ -660,7 +660,6 @@ namespace calvidex
                 {
                     sizedown[i] = 0;
                 }
-                Application.DoEvents();
                 //分配数量
                 if (dd != null)
                 {
@@ -919,7 +918,6 @@ namespace calvidex
             int space = 8;
             int picwidth = 200;
             int currend = pan_main.Width;
-            Application.DoEvents();
             if (currend > (picwidth + space))
             {
                 List<data> dd = d.data;
