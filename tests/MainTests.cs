@@ -89,7 +89,10 @@ namespace calvidex.Tests
             FrmMain f = Ui.OpenMain();
             Ui.Click(Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Single(b => b.Visible && b.Caption == "军事洞察"));
             Assert.Equal("&cat=新闻,军事", Ui.Get<string>(f, "where"));
+            // Each page is seen before the next click, as the loads are not cancelled and may overlap.
+            Ui.Titles(f);
             Ui.Click(Ui.Get<SkinButton>(f, "skinButton2"));
+            Ui.Titles(f);
             leftbtn models = Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Single(b => b.Visible && b.Caption == "签约模特");
             Ui.Click(models);
             Assert.All(Ui.Get<Panel>(f, "pan_left_top").Controls.OfType<leftbtn>().Where(b => b != models), b => Assert.NotSame(models.BackgroundImage, b.BackgroundImage));
