@@ -135,8 +135,9 @@ namespace calvidex.Tests
             Assert.Equal(Albums.list.data[2]._id, Id);
             Loaded();
             Ui.Wait(2000);
-            Assert.Equal(network.GetDetil(Id).data.Count, view.Imglist.Select(t => t.zoom.Tag).Distinct().Count());
-            Assert.Equal(network.GetDetil(Id).data.Count, view.Imglist.Count);
+            int count = network.GetDetil(Id).data.Count;
+            Assert.Equal(count, view.Imglist.Select(t => t.zoom.Tag).Distinct().Count());
+            Assert.Equal(count, view.Imglist.Count);
             Assert.All(view.Imglist, t => Assert.Contains(Id + "-", t.zoom.Tag.ToString()));
         }
 
